@@ -1,0 +1,26 @@
+using UnityEngine;
+
+public class exitGameYes : MonoBehaviour {
+	
+	
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+	}						
+		
+	void OnMouseDown() 
+	{
+		if (gameObject.tag == "quitYes") 		{	Application.Quit();   }
+	 
+		else if (gameObject.tag == "quitNo") 
+		{
+			GameObject g = GameObject.FindGameObjectWithTag("exitGame");
+			Destroy(g);
+			menuHUD.exitScreenIsOn = false;
+			}
+		}
+}

@@ -1,0 +1,24 @@
+using UnityEngine;
+
+public class newHighScore : MonoBehaviour {
+
+	private GUIText newhighscore;
+	
+	// Use this for initialization
+	void Start ()
+	{
+		// Requires an object tagged newHighScore2 with a GUIText. The score is shown once, at
+		// start.
+		newhighscore = GameObject.FindGameObjectWithTag("newHighScore2").guiText;
+		
+		//Display the score on the screen.
+		string newhighscoreToString = GameController.score.ToString();
+		newhighscore.text = newhighscoreToString;
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+		
+	}
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class racketMovement : MonoBehaviour 
+{
+	/// <summary>
+	/// Empty hooks; the component has no behaviour.
+	/// </summary>
+	void Start () 
+	{
+	
+	}
+	
+	void Update () 
+	{
+
+	}	
+}
