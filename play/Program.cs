@@ -12,25 +12,24 @@ string line;
 while (!Host.quit && (line = Console.ReadLine ()) != null) {
 	string[] words = line.Split (' ', StringSplitOptions.RemoveEmptyEntries);
 	string command = words.FirstOrDefault () ?? "";
-	//click and hit need their objects: the one tagged, and for hit the racket too.
-	string[] tags = command == "hit" ? words.Skip (1).Append ("bar").ToArray () : words.Skip (1).ToArray ();
-	string missing = tags.FirstOrDefault (tag => GameObject.FindGameObjectWithTag (tag) == null);
+	string tag = words.Length == 2 ? words [1] : null;
+	GameObject target = tag == null ? null : GameObject.FindGameObjectWithTag (tag);
+	GameObject bar = GameObject.FindGameObjectWithTag ("bar");
 	int frames = 1;
 	if (command == "quit")
 		break;
-	if (words.Length == 2 && (command == "click" || command == "hit") && missing != null) {
-		Console.WriteLine ("no object is tagged " + missing);
-		continue;
-	}
-	if (command == "wait" && (words.Length == 1 || words.Length == 2 && int.TryParse (words [1], out frames))) {
+	if (command == "wait" && (words.Length == 1 || int.TryParse (tag, out frames))) {
 	} else if (command == "touch" && words.Length == 1) {
 		Host.Touch ();
 	} else if (command == "back" && words.Length == 1) {
 		Host.Key (KeyCode.Escape);
-	} else if (command == "click" && words.Length == 2) {
-		Host.Click (GameObject.FindGameObjectWithTag (words [1]));
-	} else if (command == "hit" && words.Length == 2) {
-		Host.Contact (GameObject.FindGameObjectWithTag (words [1]), GameObject.FindGameObjectWithTag ("bar"));
+	} else if (command == "click" && target != null) {
+		Host.Click (target);
+	} else if (command == "hit" && target != null && bar != null) {
+		Host.Contact (target, bar);
+	} else if ((command == "click" || command == "hit") && tag != null) {
+		Console.WriteLine ("no object is tagged " + (target == null ? tag : "bar"));
+		continue;
 	} else {
 		Console.WriteLine ("unknown command: " + line);
 		continue;

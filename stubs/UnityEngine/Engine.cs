@@ -61,7 +61,7 @@ namespace UnityEngine {
 		internal static KeyCode key;
 
 		public static bool GetKeyDown (KeyCode code) {
-			return key == code && code != KeyCode.None;
+			return key == code;
 		}
 	}
 

@@ -107,7 +107,7 @@ namespace UnityEngine {
 
 		//the level, the time, the music, then each object: tag or name, position, scale, text.
 		public static string Screen () {
-			bool playing = scene.Any (g => g.GetComponent<AudioSource> () != null && g.GetComponent<AudioSource> ().isPlaying);
+			bool playing = scene.Any (g => g.GetComponent<AudioSource> ()?.isPlaying == true);
 			StringBuilder screen = new StringBuilder ();
 			screen.AppendLine (level + "  " + Time.time.ToString ("0.00", CultureInfo.InvariantCulture) + " s  " + (playing ? "audio playing" : "audio silent"));
 			foreach (GameObject g in scene) {
