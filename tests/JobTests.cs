@@ -113,6 +113,10 @@ public class JobTests {
 
 	[Fact]
 	public void SettingsSwitchAndOutliveARestart () {
+		//opened before anything is saved, both switches show the default "ON".
+		Load ("Settings");
+		Assert.NotNull (Find ("soundOff"));
+		Assert.NotNull (Find ("vibrateOff"));
 		Load ("Menu");
 		Click ("settings");
 		Assert.NotNull (Find ("soundOff"));
