@@ -35,14 +35,14 @@ public class SettingsHUD : MonoBehaviour {
 		//place either on or off button on the screen; a missing key counts as the menu's default "ON".
 		if (PlayerPrefs.GetString ("SOUND") != "OFF") {
 			Instantiate (soundOff, new Vector3 (0f, 1.5f, -0.4f), Quaternion.identity);
-		} else if (PlayerPrefs.GetString ("SOUND") == "OFF") {
+		} else {
 			Instantiate (soundOn, new Vector3 (0f, 1.5f, -0.4f), Quaternion.identity);
 		}
 
 		//place either on or off button on the screen; a missing key counts as the menu's default "ON".
 		if (PlayerPrefs.GetString ("VIBRATE") != "OFF") {
 			Instantiate (vibrateOff, new Vector3 (0f, 0f, -0.4f), Quaternion.identity);
-		} else if (PlayerPrefs.GetString ("VIBRATE") == "OFF") {
+		} else {
 			Instantiate (vibrateOn, new Vector3 (0f, 0f, -0.4f), Quaternion.identity);
 		}
 	}
