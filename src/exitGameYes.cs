@@ -18,8 +18,7 @@ public class exitGameYes : MonoBehaviour {
 	 
 		else if (gameObject.tag == "quitNo") 
 		{
-			GameObject g = GameObject.FindGameObjectWithTag("exitGame");
-			Destroy(g);
+			Destroy(GameObject.FindGameObjectWithTag("exitGame"));
 			menuHUD.exitScreenIsOn = false;
 			}
 		}

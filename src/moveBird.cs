@@ -22,8 +22,7 @@ public class moveBird : MonoBehaviour {
 		birdsSpeed = GameController.birdsSpeed;
 		if ( GameController.pause == false) {
 			if (gameObject.tag == "bird") {
-				Animator BirdAnim = GetComponent<Animator>();
-				BirdAnim.speed = 1;
+				GetComponent<Animator>().speed = 1;
 			}
 			// While startButtonPressed is set, objects move at a fixed 0.1 per frame instead of
 			// the level speed.
@@ -41,8 +40,7 @@ public class moveBird : MonoBehaviour {
 				
 			}
 		} else if (gameObject.tag == "bird") {
-			Animator BirdAnimPause = GetComponent<Animator>();
-			BirdAnimPause.speed = 0;
+			GetComponent<Animator>().speed = 0;
 		}
 		
 		// Off the right edge: a missed bird costs one health, a missed bomb costs nothing.
@@ -118,8 +116,7 @@ public class moveBird : MonoBehaviour {
 			// Touching a bomb ends the game and signals cameraShake to shake once.
 			GameController.gameEnd = true;
 			GameController.shakeCamera = true;
-			Vector3 blastPosition = new Vector3(0,0, -3); 
-			Instantiate (blast, blastPosition, Quaternion.identity);
+			Instantiate (blast, new Vector3(0,0, -3), Quaternion.identity);
 		}
 	}
 }

@@ -12,8 +12,7 @@ public class newHighScore : MonoBehaviour {
 		newhighscore = GameObject.FindGameObjectWithTag("newHighScore2").guiText;
 		
 		//Display the score on the screen.
-		string newhighscoreToString = GameController.score.ToString();
-		newhighscore.text = newhighscoreToString;
+		newhighscore.text = GameController.score.ToString();
 	}
 	
 	// Update is called once per frame

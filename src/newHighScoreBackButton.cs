@@ -20,8 +20,7 @@ public class newHighScoreBackButton : MonoBehaviour
 	
 	void OnMouseDown () 
 	{
-		GUIText newhighscore = GameObject.FindGameObjectWithTag("newHighScore2").guiText;
-		newhighscore.text = string.Empty;
+		GameObject.FindGameObjectWithTag("newHighScore2").guiText.text = string.Empty;
 		
 		// Shows the achievement screen if any trophy threshold (10, 50, 100, 500, 1000) is reached
 		// but its key is not yet saved. This only decides which screen appears; no key is written
